@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -11,7 +12,11 @@ using MongoDB;
 
 namespace PelvaVel.MvcApp.Controllers {
     public class WelcomeController : Controller {
+        MongoCollection<OpenRoom> collection = new Mongo(ConfigurationManager.AppSettings["MongoServer"])
+            .GetDatabase(ConfigurationManager.AppSettings["MongoDatabase"]).GetCollection<OpenRoom>(MongoTables.OpenRoom);
+
         public ActionResult Index() {
+            InitPage();
             return View();
         }
 
@@ -25,20 +30,16 @@ namespace PelvaVel.MvcApp.Controllers {
                 var gender = Request["Gender"];
                 var address = Request["Address"];
 
-                List<OpenRoom> listOpenRoom = new List<OpenRoom>();
-                OpenRoom tmpModel = null;
+                var spec = new Document();
+                if (!string.IsNullOrEmpty(userName)) spec.Add("Name", userName);
+                if (!string.IsNullOrEmpty(birthday)) spec.Add("Birthday", birthday);
+                if (!string.IsNullOrEmpty(gender)) spec.Add("Gender", gender);
+                if (!string.IsNullOrEmpty(address)) spec.Add("Address", address);
 
-                for (int i = 0; i < 1000; i++) {
-                    tmpModel = new OpenRoom();
-                    tmpModel.id = i.ToString();
-                    tmpModel.Name = "小二" + i * 2;
-                    tmpModel.Mobile = "1300000000" + i;
-                    tmpModel.Address = "QAS" + i;
-                    listOpenRoom.Add(tmpModel);
-                }
+                List<OpenRoom> listOpenRoom = collection.Find(spec, (pageIndex - 1) * pageSize, pageSize);
 
                 string strJson = JsonHelper.ObjToJson(listOpenRoom);
-                strJson = "{\"total\":" + listOpenRoom.Count() + ",\"rows\":" + strJson + "}";
+                strJson = "{\"total\":" + collection.Count(spec) + ",\"rows\":" + strJson + "}";
 
                 return Content(strJson);
             }
@@ -49,7 +50,13 @@ namespace PelvaVel.MvcApp.Controllers {
 
         public void ExportMethod(List<OpenRoom> listExport) {
             try {
-
+                var properties = typeof(OpenRoom).GetProperties();
+                Response.ContentType = "text/csv";
+                Response.AddHeader("Content-Disposition", "attachment; filename=OpenRoom.csv");
+                Response.Write(string.Join(",", properties.Select(p => p.Name)) + "\r\n");
+                foreach (var item in listExport ?? new List<OpenRoom>()) {
+                    Response.Write(string.Join(",", properties.Select(p => "\"" + (p.GetValue(item, null) ?? "").ToString().Replace("\"", "\"\"") + "\"")) + "\r\n");
+                }
             }
             catch (Exception) {
                 throw;
@@ -64,7 +71,7 @@ namespace PelvaVel.MvcApp.Controllers {
 
         public ActionResult UpdateRecord(string id) {
             InitPage();
-            var tmpModel = new OpenRoom() { id = "1", Name = "小二", Mobile = "1300000000", Address = "QAS" };
+            var tmpModel = collection.FindOne(new Document("id", id));
             return View("Detail", tmpModel);
         }
 
@@ -84,8 +91,11 @@ namespace PelvaVel.MvcApp.Controllers {
             try {
                 if (model.id == null) {
                     model.id = Guid.NewGuid().ToString();
+                    collection.Insert(model);
+                    bo = true;
                 }
                 else {
+                    bo = collection.Update(model, new Document("id", model.id)) > 0;
                 }
 
                 if (bo) {
@@ -113,7 +123,7 @@ namespace PelvaVel.MvcApp.Controllers {
                 else
                     doc = new Document("id", id);
 
-                bool result = true;
+                bool result = collection.Remove(doc) > 0;
 
                 ret.Result = result;
 
