@@ -32,7 +32,7 @@ namespace IxvoDex.Common.JsonHelper
                     byte[] jsonBytes = stream.ToArray();
                     r = Encoding.UTF8.GetString(jsonBytes, 0, jsonBytes.Length);
                     //将其中的DateTime格式处理
-                    string regex = @"\\/Date\((\d+)\+\d+\)\\/";
+                    string regex = @"\\/Date\((\d+)[+-]\d+\)\\/";
                     MatchEvaluator matchEvaluator = ConvertJsonDateToDateString;
                     Regex reg = new Regex(regex);
                     r = reg.Replace(r, matchEvaluator);
