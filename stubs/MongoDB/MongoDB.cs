@@ -1,6 +1,6 @@
 // Stand-in for the MongoDB driver and server, which cannot be had here. It holds just the members
 // that the controllers call and keeps each database's collections in memory for the life of the
-// process, in place of the server; the server address is kept but nothing connects to it.
+// process, in place of the server; nothing connects to the server address.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,10 +61,7 @@ namespace MongoDB
 
         public Mongo(string connectionString)
         {
-            ConnectionString = connectionString;
         }
-
-        public string ConnectionString { get; private set; }
 
         public MongoDatabase GetDatabase(string name)
         {

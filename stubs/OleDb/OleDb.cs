@@ -1,7 +1,6 @@
 // Stand-in for System.Data.OleDb, which Mono does not implement and whose Jet engine exists only
 // on Windows. It holds just the members that AccessDBHelper calls and hands the work on to
 // Mono.Data.Sqlite, on the file that the connection string's Data Source names.
-using System.Data;
 using System.IO;
 using System.Linq;
 using Mono.Data.Sqlite;
