@@ -50,13 +50,17 @@ namespace IxvoDex.Tests
         public void Add_WithoutId_InsertsUser()
         {
             Add("张三", "zs");
-            Assert.Contains("\"UserName\":\"张三\"", List());
+            string json = List();
+            Assert.Contains("\"UserName\":\"张三\"", json);
+            Assert.Contains("\"Password\":null", json);
         }
 
         [Fact]
         public void Edit_FillsFormAndUpdateKeepsPassword()
         {
             string id = Add("张三", "zs");
+            string stored = new AccessDBHelper().GetOneById(id).Password;
+            Assert.DoesNotContain("pw", stored);
             var model = (sys_user)((ViewResult)controller.UpdateRecord(id)).Model;
             Assert.Equal("张三", model.UserName);
 
@@ -65,14 +69,14 @@ namespace IxvoDex.Tests
             Assert.Equal("保存记录成功！", Reply<sys_user>(controller.SaveRecord(model)).Message);
             var saved = new AccessDBHelper().GetOneById(id);
             Assert.Equal("王五", saved.UserName);
-            Assert.Equal("pw", saved.Password);
+            Assert.Equal(stored, saved.Password);
         }
 
         [Fact]
-        public void Edit_UnknownOrNonNumericIdGivesEmptyForm()
+        public void Edit_UnknownIdGivesEmptyFormAndNonNumericIdAnError()
         {
             Assert.Null(((sys_user)((ViewResult)controller.UpdateRecord("999")).Model).Id);
-            Assert.Null(((ViewResult)new UserInfoController().UpdateRecord("abc")).Model);
+            Assert.Throws<FormatException>(() => controller.UpdateRecord("abc"));
         }
 
         [Fact]
@@ -101,7 +105,7 @@ namespace IxvoDex.Tests
             Assert.Equal(0, helper.AccountCount(id, "zs"));
             Assert.Equal(-1, helper.AccountCount("abc", "zs"));
 
-            Assert.Null(helper.GetOneById("abc"));
+            Assert.Throws<FormatException>(() => helper.GetOneById("abc"));
             Assert.Null(helper.GetOneById("999").Id);
             Assert.Throws<FormatException>(() => helper.DeleteRecord("sys_user", "abc"));
             Assert.Equal(2, helper.ExecuteSQLstr("update sys_user set Remark='x'"));

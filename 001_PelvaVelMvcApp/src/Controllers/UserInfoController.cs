@@ -23,6 +23,8 @@ namespace PelvaVel.MvcApp.Controllers {
         public ActionResult QueryList() {
             try {
                 var list = accessHelper.GetUserList();
+                // 列表不带出密码
+                list.ForEach(u => u.Password = null);
 
                 string strJson = JsonHelper.ObjToJson(list);
                 return Content(strJson);

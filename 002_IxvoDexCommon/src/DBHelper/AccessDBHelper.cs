@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.OleDb;
 using System.Data;
+using System.Security.Cryptography;
 using IxvoDex.Model;
 using IxvoDex.Common.DBHelper;
 namespace IxvoDex.Common.DBHelper
@@ -77,8 +78,7 @@ namespace IxvoDex.Common.DBHelper
         /// <returns></returns>
         public bool AddUser(Model.sys_user model)
         {
-            // Returns false on any failure instead of throwing; the caller cannot tell why the
-            // insert failed.
+            // A failure is thrown on to the caller, so it can tell why the insert failed.
             OleDbConnection conn = new OleDbConnection(strConn);
             try
             {
@@ -91,7 +91,8 @@ namespace IxvoDex.Common.DBHelper
                 // Null fields are stored as empty strings, never as database NULL.
                 cmd.Parameters.AddWithValue("@UserName", model.UserName ?? "");
                 cmd.Parameters.AddWithValue("@Account", model.Account ?? "");
-                cmd.Parameters.AddWithValue("@Password", model.Password ?? "");
+                // Only a salted hash of the password is stored, never the password itself.
+                cmd.Parameters.AddWithValue("@Password", HashPassword(model.Password ?? ""));
                 cmd.Parameters.AddWithValue("@QQ", model.QQ ?? "");
                 cmd.Parameters.AddWithValue("@Phone", model.Phone ?? "");
                 cmd.Parameters.AddWithValue("@Address", model.Address ?? "");
@@ -102,7 +103,7 @@ namespace IxvoDex.Common.DBHelper
             }
             catch
             {
-                return false;
+                throw;
             }
             finally
             {
@@ -119,8 +120,7 @@ namespace IxvoDex.Common.DBHelper
         /// <param name="talbe">表名</param>
         public int DeleteRecord(string talbe, string id)
         {
-            // Unlike the other methods there is no catch, so a bad id or database error propagates
-            // to the caller.
+            // There is no catch, so a bad id or database error propagates to the caller.
             int result = 0;
             OleDbConnection conn = new OleDbConnection(strConn);
             try
@@ -173,8 +173,8 @@ namespace IxvoDex.Common.DBHelper
         /// <returns></returns>
         public sys_user GetOneById(string id)
         {
-            // When no row matches, an empty sys_user is returned rather than null; null means an
-            // error, including a non-numeric id.
+            // When no row matches, an empty sys_user is returned rather than null; an error,
+            // including a missing or non-numeric id, is thrown on to the caller.
             sys_user info = new sys_user();
             OleDbConnection conn = new OleDbConnection(strConn);
             try
@@ -205,7 +205,7 @@ namespace IxvoDex.Common.DBHelper
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -222,7 +222,7 @@ namespace IxvoDex.Common.DBHelper
         /// <returns></returns>
         public List<sys_user> GetUserList()
         {
-            // On any error the whole result is null, not a partial list; an empty table gives an
+            // An error is thrown on to the caller, never a partial list; an empty table gives an
             // empty list.
             List<sys_user> list = new List<sys_user>();
             OleDbConnection conn = new OleDbConnection(strConn);
@@ -249,7 +249,7 @@ namespace IxvoDex.Common.DBHelper
             }
             catch
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -300,6 +300,18 @@ namespace IxvoDex.Common.DBHelper
             }
             // Returns true even when no row matched the Id.
             return true;
+        }
+        /// <summary>
+        /// 密码加盐哈希(PBKDF2),存为 Base64 的 盐:哈希
+        /// </summary>
+        /// <param name="password"></param>
+        /// <returns></returns>
+        private static string HashPassword(string password)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, 16, 10000))
+            {
+                return Convert.ToBase64String(pbkdf2.Salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+            }
         }
     }
 }

@@ -19,8 +19,7 @@ namespace IxvoDex.Common.JsonHelper
         /// <returns></returns>
         public static string ObjToJson(Object obj)
         {
-            // On any serialization failure the return value is an empty string, or the unconverted
-            // JSON if the failure came after serialization.
+            // A serialization failure, such as a null object, is thrown on to the caller.
             string r = "";
             try
             {
@@ -32,7 +31,7 @@ namespace IxvoDex.Common.JsonHelper
                     byte[] jsonBytes = stream.ToArray();
                     r = Encoding.UTF8.GetString(jsonBytes, 0, jsonBytes.Length);
                     //将其中的DateTime格式处理
-                    string regex = @"\\/Date\((\d+)[+-]\d+\)\\/";
+                    string regex = @"\\/Date\((\d+)(?:[+-]\d+)?\)\\/";
                     MatchEvaluator matchEvaluator = ConvertJsonDateToDateString;
                     Regex reg = new Regex(regex);
                     r = reg.Replace(r, matchEvaluator);
@@ -40,7 +39,7 @@ namespace IxvoDex.Common.JsonHelper
             }
             catch
             {
-                return r;
+                throw;
             }
             return r;
         }
@@ -53,8 +52,8 @@ namespace IxvoDex.Common.JsonHelper
         {
             string result = string.Empty;
             DateTime dt = new DateTime(1970, 1, 1);
-            // The captured number is milliseconds since 1970-01-01; the offset in the match is
-            // ignored.
+            // The captured number is milliseconds since 1970-01-01 UTC; the offset, which a UTC date
+            // does not have, is ignored.
             dt = dt.AddMilliseconds(long.Parse(m.Groups[1].Value));
             // The result is treated as UTC and shifted to the machine's local time before
             // formatting.
