@@ -131,13 +131,12 @@ namespace IxvoDex.Model
                 // The ValidationAttribute lookup goes through TypeDescriptor, so attributes added
                 // by a type descriptor provider count as well as those declared in code.
                 var attrCollectiones = TypeDescriptor.GetProperties(this)[proIndo.Name].Attributes;
-                if (attrCollectiones[typeof(ValidationAttribute)] != null)
+                foreach (var val in attrCollectiones.OfType<ValidationAttribute>())
                 {
-                    var val = (ValidationAttribute)attrCollectiones[typeof(ValidationAttribute)];
                     if (val != null)
                     {
                         object propertyValue = proIndo.GetValue(this, null);
-                        // Each property is tested against one ValidationAttribute taken from its
+                        // Each property is tested against every ValidationAttribute in its
                         // attribute collection.
                         isOk = val.IsValid(propertyValue);
                         if (!isOk)
@@ -153,6 +152,10 @@ namespace IxvoDex.Model
                             break;
                         }
                     }
+                }
+                if (!isOk)
+                {
+                    break;
                 }
             }
             return isOk;
@@ -200,10 +203,9 @@ namespace IxvoDex.Model
         protected virtual object GetConvertValue(object convertSource, string key, bool toString = true)
         {
             object dbVal = null;
-            // Only an exact DataRow goes down the row path. Every other argument, including null,
-            // is cast to IDataReader.
-            if (convertSource != null
-                && convertSource.GetType() == typeof(DataRow))
+            // A DataRow, or a typed row derived from it, goes down the row path. Every other
+            // argument, including null, is cast to IDataReader.
+            if (convertSource is DataRow)
             {
                 dbVal = GetConvertValue((DataRow)convertSource, key, toString);
             }
@@ -229,9 +231,9 @@ namespace IxvoDex.Model
             object dbVal = null;
             if (drow != null && !string.IsNullOrWhiteSpace(key))
             {
-                // The column check trims the key, so a key with surrounding spaces is accepted
-                // here, but the indexer below uses the untrimmed key.
-                if (drow.Table.Columns.Contains(key.Trim()))
+                // The key is trimmed, so a key with surrounding spaces reads the column it names.
+                key = key.Trim();
+                if (drow.Table.Columns.Contains(key))
                 {
                     // A DBNull column and a missing column both leave the result null, which
                     // becomes "" when toString is set.
@@ -290,11 +292,10 @@ namespace IxvoDex.Model
         /// <returns></returns>
         protected T GetConvertValue<T>(object convertSource, string key)
         {
-            // The same dispatch applies as in the untyped overload: an exact DataRow goes one way,
-            // and anything else, including null, is treated as a reader.
+            // The same dispatch applies as in the untyped overload: a DataRow or a row derived from
+            // it goes one way, and anything else, including null, is treated as a reader.
             T convertTo = default(T);
-            if (convertSource != null
-                && convertSource.GetType() == typeof(DataRow))
+            if (convertSource is DataRow)
             {
                 convertTo = GetConvertValue<T>((DataRow)convertSource, key);
             }
@@ -319,7 +320,8 @@ namespace IxvoDex.Model
             {
                 // Unlike the untyped overload, a null key throws here, because Trim is called
                 // without a check.
-                if (drow.Table.Columns.Contains(key.Trim()))
+                key = key.Trim();
+                if (drow.Table.Columns.Contains(key))
                 {
                     if (drow[key] != DBNull.Value)
                     {
@@ -381,9 +383,9 @@ namespace IxvoDex.Model
                     }
                     object val = oner.GetValue(this, null);
 
-                    // Null, empty and whitespace-only values are never copied, so the destination
-                    // keeps its current value for those properties.
-                    if (val == null || val.ToString().Trim()=="") 
+                    // With ignoreEmpty, null, empty and whitespace-only values are not copied, so the
+                    // destination keeps its current value for those properties.
+                    if (ignoreEmpty && (val == null || val.ToString().Trim()=="")) 
                     {
                         continue;
                     }

@@ -240,7 +240,7 @@ namespace IxvoDex.Model
         /// <summary>
         /// 省份
         /// </summary>
-        [StringLength(10)]
+        [Range(0, 9999999999)]
         [DataMember]
         [DisplayName("省份")]
         [Required]
@@ -261,7 +261,7 @@ namespace IxvoDex.Model
         /// <summary>
         /// 城市
         /// </summary>
-        [StringLength(10)]
+        [Range(0, 9999999999)]
         [DataMember]
         [DisplayName("城市")]
         [Required]

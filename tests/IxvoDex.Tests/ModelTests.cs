@@ -19,7 +19,11 @@ namespace IxvoDex.Tests
         /// </summary>
         static DataTable Table(params object[] columns)
         {
-            var table = new DataTable();
+            return Fill(new DataTable(), columns);
+        }
+
+        static DataTable Fill(DataTable table, params object[] columns)
+        {
             for (int i = 0; i < columns.Length; i += 3)
             {
                 table.Columns.Add((string)columns[i], (Type)columns[i + 1]);
@@ -31,6 +35,24 @@ namespace IxvoDex.Tests
             }
             table.Rows.Add(row);
             return table;
+        }
+
+        /// <summary>
+        /// 强类型数据集的表与行:行是 DataRow 的子类
+        /// </summary>
+        class TypedTable : DataTable
+        {
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new TypedRow(builder);
+            }
+        }
+
+        class TypedRow : DataRow
+        {
+            public TypedRow(DataRowBuilder builder) : base(builder)
+            {
+            }
         }
 
         static DataTable ImportLogTable()
@@ -72,6 +94,10 @@ namespace IxvoDex.Tests
             Assert.Equal(When, station.CreateTime);
             Assert.Equal("", station.SrcFile);
             Assert.Equal("", station.RssiTableId);
+
+            var typed = new PhoneStationDto(Fill(new TypedTable(), "Id", typeof(int), 8, "Code", typeof(int), 461).Rows[0]);
+            Assert.Equal("8", typed.Id);
+            Assert.Equal(461, typed.Code);
         }
 
         [Fact]
@@ -99,18 +125,34 @@ namespace IxvoDex.Tests
             Assert.True(log.CheckIsCorrect(ref error));
             log.Importor = "12345678901";
             Assert.False(log.CheckIsCorrect(ref error));
+
+            // Id 既必填又限长 16:两条规则都要查
+            log = new ImportDataLogDto(ImportLogTable().Rows[0]) { Id = null };
+            Assert.False(log.CheckIsCorrect(ref error));
+            log.Id = "12345678901234567";
+            Assert.False(log.CheckIsCorrect(ref error));
+
+            var station = new PhoneStationDto { Id = "1", Code = 460, Lac = 1, CellId = 2, ProvCode = 11, CityCode = 1101,
+                Creator = "张三", CreateTime = When, Modifier = "李四", ModifyTime = When };
+            Assert.True(station.CheckIsCorrect(ref error));
         }
 
         [Fact]
         public void CopyValuesTo_SkipsEmptyAndIgnored()
         {
             var source = new ImportDataLogDto { Id = "1", Importor = " ", Note = "新", CityCode = "020" };
-            var dest = new ImportDataLogDto { Id = "0", Importor = "原", Note = "旧", CityCode = "010" };
-            source.CopyValuesTo(dest, new[] { "CityCode" });
+            var dest = new ImportDataLogDto { Id = "0", Importor = "原", Note = "旧", CityCode = "010", FileName = "a.xls" };
+            source.CopyValuesTo(dest, new[] { "CityCode" }, true);
             Assert.Equal("1", dest.Id);
             Assert.Equal("原", dest.Importor);
             Assert.Equal("新", dest.Note);
             Assert.Equal("010", dest.CityCode);
+            Assert.Equal("a.xls", dest.FileName);
+
+            source.CopyValuesTo(dest);
+            Assert.Equal(" ", dest.Importor);
+            Assert.Null(dest.FileName);
+            Assert.Equal("020", dest.CityCode);
         }
 
         [Fact]
@@ -154,6 +196,8 @@ namespace IxvoDex.Tests
         public void Json_DatesAndRoundTrips()
         {
             string json = JsonHelper.ObjToJson(new ImportDataLogDto { Id = "1", ImportTime = When });
+            Assert.Contains("\"ImportTime\":\"2020-01-02 03:04:05\"", json);
+            json = JsonHelper.ObjToJson(new ImportDataLogDto { Id = "1", ImportTime = When.ToUniversalTime() });
             Assert.Contains("\"ImportTime\":\"2020-01-02 03:04:05\"", json);
 
             var user = new sys_user { Id = "1", UserName = "张三", Account = "zs" };
