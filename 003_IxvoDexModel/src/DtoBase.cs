@@ -133,24 +133,21 @@ namespace IxvoDex.Model
                 var attrCollectiones = TypeDescriptor.GetProperties(this)[proIndo.Name].Attributes;
                 foreach (var val in attrCollectiones.OfType<ValidationAttribute>())
                 {
-                    if (val != null)
+                    object propertyValue = proIndo.GetValue(this, null);
+                    // Each property is tested against every ValidationAttribute in its
+                    // attribute collection.
+                    isOk = val.IsValid(propertyValue);
+                    if (!isOk)
                     {
-                        object propertyValue = proIndo.GetValue(this, null);
-                        // Each property is tested against every ValidationAttribute in its
-                        // attribute collection.
-                        isOk = val.IsValid(propertyValue);
-                        if (!isOk)
+                        // errorMsg is only written when the failing property also has a
+                        // DisplayAttribute, so otherwise it keeps whatever the caller passed
+                        // in.
+                        if (attrCollectiones[typeof(DisplayAttribute)] != null)
                         {
-                            // errorMsg is only written when the failing property also has a
-                            // DisplayAttribute, so otherwise it keeps whatever the caller passed
-                            // in.
-                            if (attrCollectiones[typeof(DisplayAttribute)] != null)
-                            {
-                                var displayVal = (DisplayAttribute)attrCollectiones[typeof(DisplayAttribute)];
-                                errorMsg = val.FormatErrorMessage(displayVal.Description);
-                            }
-                            break;
+                            var displayVal = (DisplayAttribute)attrCollectiones[typeof(DisplayAttribute)];
+                            errorMsg = val.FormatErrorMessage(displayVal.Description);
                         }
+                        break;
                     }
                 }
                 if (!isOk)

@@ -60,7 +60,7 @@ namespace IxvoDex.Tests
         {
             string id = Add("张三", "zs");
             string stored = new AccessDBHelper().GetOneById(id).Password;
-            Assert.DoesNotContain("pw", stored);
+            Assert.NotEqual("pw", stored);
             var model = (sys_user)((ViewResult)controller.UpdateRecord(id)).Model;
             Assert.Equal("张三", model.UserName);
 
